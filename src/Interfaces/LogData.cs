@@ -31,10 +31,9 @@ namespace LorreTro.Antivirus.Interfaces
             List<LogData> ret = new List<LogData>();
             foreach (AVManager.Log log in list)
             {
-                // A null Message makes Split throw.
-                string message = log.Message;
                 int i = 0;
-                foreach (string line in message.Split('\n'))
+                // A null Message makes Split throw.
+                foreach (string line in log.Message.Split('\n'))
                 {
                     // Trimming '\r' also handles "\r\n" line endings.
                     string trimmedLine = line.Trim('\r');
@@ -42,8 +41,7 @@ namespace LorreTro.Antivirus.Interfaces
                     {
                         // Only the first non-empty line of an entry keeps the timestamp; for
                         // "a\n\nb" the rows are (time, "a") and (null, "b").
-                        DateTime? time = (i == 0) ? (DateTime?)log.TimeLog : (DateTime?)null;
-                        ret.Add(new LogData { TimeLog = time, Message = trimmedLine });
+                        ret.Add(new LogData { TimeLog = i == 0 ? log.TimeLog : null, Message = trimmedLine });
                         i++;
                     }
                 }
